@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Net;
 using HtmlAgilityPack;
 
-namespace ChordComponent
+namespace ChordAnalizer
 {
     /// <summary>
     /// Scrapes chord-sheet search results and song pages, maps chord names to fingering picture
     /// addresses and raises chord names by a semitone. Lyric results live in a static list, so
     /// calls from several instances share and overwrite one result.
     /// </summary>
-    public class KomponenChord
+    public class ChordAnalizerComponent
     {
         private HtmlWeb htmlweb = new HtmlWeb();
         private HtmlDocument htmldoc = new HtmlDocument();
