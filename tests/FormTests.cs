@@ -6,7 +6,7 @@ using Xunit;
 
 public class FormTests
 {
-    static T Find<T>(Form form, string name) where T : Control
+    internal static T Find<T>(Form form, string name) where T : Control
     {
         return (T)form.Controls.Find(name, true)[0];
     }

@@ -1,0 +1,12 @@
+#!/bin/bash
+# Builds the program, brings up the site stand-in (stubs/ChordSite) and starts the program with
+# http_proxy pointing at it, under Xvfb where there is no display.
+set -e
+cd "$(dirname "$0")"
+dotnet build ChordAnalizer.slnx
+port=${PORT:-8642}
+mono stubs/ChordSite/bin/Debug/net48/ChordSite.exe $port &
+trap "kill $!" EXIT
+export http_proxy=http://127.0.0.1:$port/
+[ -n "$DISPLAY" ] || xvfb="xvfb-run -a"
+$xvfb mono 001_WindowsFormsApplication1/bin/Debug/net48/WindowsFormsApplication1.exe
