@@ -42,6 +42,20 @@ public class SiteTests : IClassFixture<Site>
     }
 
     [Fact]
+    public void CariLaguWithArtistChosenListsThatArtistsSongs()
+    {
+        using (var form = new Form1())
+        {
+            form.Show();
+            Find<ComboBox>(form, "cmbCategory").SelectedItem = "Artist";
+            Find<TextBox>(form, "txtInput").Text = "nara sunday";
+            Find<Button>(form, "btnSearch").PerformClick();
+            Assert.Equal(new[] { "nara_sunday~paper_boats", "nara_sunday~rain_on_tin", "nara_sunday~late_train_home" },
+                Find<ListBox>(form, "listBoxSearch").Items.Cast<string>().Select(item => item.Substring(0, item.LastIndexOf('~'))));
+        }
+    }
+
+    [Fact]
     public void SelectingASongShowsItsWordsAndChords()
     {
         using (var form = new Form1())

@@ -22,7 +22,7 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// Saat user mengklik tombol btnSearch() :
-        /// cari semua lagu di ultimate-guitar berdasarkan judul.
+        /// cari semua lagu di ultimate-guitar berdasarkan judul, atau artis bila kategori Artist dipilih.
         /// Semua lagu akan dimasukkan ke dalam List (array dinamik).
         /// Kemudian dilakukan iterasi sebanyak jumlah elemen List, dimasukkan ke listBox.
         /// </summary>
@@ -36,7 +36,10 @@ namespace WindowsFormsApplication1
             
             List<String> urlSearchResultList = new List<string>();
 
-            urlSearchResultList = CA.getURLbyTitle(txtInput.Text);
+            if (cmbCategory.Text == "Artist")
+                urlSearchResultList = CA.getURLbyArtist(txtInput.Text);
+            else
+                urlSearchResultList = CA.getURLbyTitle(txtInput.Text);
 
             for (int i = 0; i < urlSearchResultList.Count; i++)
             {
