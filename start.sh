@@ -1,8 +1,10 @@
 #!/bin/bash
-# Builds the program, brings up the site stand-in (stubs/ChordSite) and starts the program with
-# http_proxy pointing at it, under Xvfb where there is no display.
+# Builds the program, brings up the printer stand-in (stubs/printer.sh) and the site stand-in
+# (stubs/ChordSite), and starts the program with http_proxy pointing at the site stand-in, under
+# Xvfb where there is no display.
 set -e
 cd "$(dirname "$0")"
+bash stubs/printer.sh
 dotnet build ChordAnalizer.slnx
 port=${PORT:-8642}
 mono stubs/ChordSite/bin/Debug/net48/ChordSite.exe $port &

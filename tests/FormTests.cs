@@ -1,3 +1,7 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
 using Xunit;
@@ -38,6 +42,45 @@ public class FormTests
             Find<TextBox>(form, "txtChord").Text = "H7";
             Find<Button>(form, "btnSearchChord").PerformClick();
             Assert.True(string.IsNullOrEmpty(picture.ImageLocation));
+        }
+    }
+
+    [Fact]
+    public void CetakPreviewsThePageWithTheWordsInked()
+    {
+        using (var form = new Form1())
+        {
+            form.Show();
+            Find<RichTextBox>(form, "rtbLyric").Text = "Fold the morning into paper";
+            bool inked = false;
+            Exception failure = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                var preview = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault();
+                if (preview == null)
+                    return;
+                timer.Stop();
+                try
+                {
+                    var controller = new PreviewPrintController();
+                    preview.Document.PrintController = controller;
+                    preview.Document.Print();
+                    var page = (Bitmap)controller.GetPreviewPageInfo()[0].Image;
+                    for (int x = 0; x < page.Width && !inked; x++)
+                        for (int y = 0; y < page.Height && !inked; y++)
+                            inked = page.GetPixel(x, y).GetBrightness() < 0.5;
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                preview.Close();
+            };
+            timer.Start();
+            Find<Button>(form, "btnPrint").PerformClick();
+            Assert.Null(failure);
+            Assert.True(inked);
         }
     }
 }
