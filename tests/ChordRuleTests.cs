@@ -12,6 +12,7 @@ public class ChordRuleTests
         Assert.Equal("D", chords.transpose("C#"));
         Assert.Equal("Gm", chords.transpose("F#m"));
         Assert.Equal("D#sus4", chords.transpose("Dsus4"));
+        Assert.Equal("Bm7", chords.transpose("Bbm7"));
         Assert.Null(chords.transpose("H"));
     }
 

@@ -74,9 +74,11 @@ public class SiteTests : IClassFixture<Site>
     public void SearchCollectsEveryPageOnceAndNothingForAnUnknownWord()
     {
         var chords = new ChordAnalizerComponent();
-        Assert.Equal(new[] { "nara_sunday~paper_boats~" + PaperBoats,
-            "the_lantern_club~paper_lanterns~http://www.ultimate-guitar.com/t/the_lantern_club/paper_lanterns_crd.htm" },
-            chords.getURLbyTitle("paper"));
+        var found = new[] { "nara_sunday~paper_boats~" + PaperBoats,
+            "the_lantern_club~paper_lanterns~http://www.ultimate-guitar.com/t/the_lantern_club/paper_lanterns_crd.htm" };
+        Assert.Equal(found, chords.getURLbyTitle("paper"));
+        Assert.Equal(found, chords.getURLbyTitle("Paper"));
+        Assert.Equal(3, chords.getURLbyArtist("Nara Sunday").Count);
         Assert.Empty(chords.getURLbyTitle("no such song"));
     }
 
@@ -86,5 +88,10 @@ public class SiteTests : IClassFixture<Site>
         new ChordAnalizerComponent().getLyricAndChord(PaperBoats);
         Assert.Equal(Tuple.Create("G", true), ChordAnalizerComponent.listStringHasil[0]);
         Assert.DoesNotContain(ChordAnalizerComponent.listStringHasil, piece => piece.Item1.Contains("Intro") || piece.Item1.Contains("Chords"));
+        Assert.Contains(ChordAnalizerComponent.listStringHasil, piece => piece.Item1.Contains("clean"));
+        Assert.DoesNotContain(ChordAnalizerComponent.listStringHasil, piece => piece.Item1.Contains("Rate"));
+
+        new ChordAnalizerComponent().getLyricAndChord("http://www.ultimate-guitar.com/n/nara_sunday/no_such_song_crd.htm");
+        Assert.Empty(ChordAnalizerComponent.listStringHasil);
     }
 }

@@ -147,14 +147,14 @@ namespace ChordSite
 
         /// <summary>
         /// A header block, then the sheet block with each chord in its own span and the words
-        /// HTML-encoded.
+        /// HTML-encoded, then a footer.
         /// </summary>
         public string Page()
         {
             Regex chord = new Regex(@"\[([^\]]+)\]");
             string chords = string.Join(" ", chord.Matches(Sheet).Cast<Match>().Select(m => "<span>" + m.Groups[1].Value + "</span>").Distinct());
             return "<html><body><pre>" + WebUtility.HtmlEncode(Artist + " - " + Title) + "\nChords: " + chords + "</pre>" +
-                "<pre>" + chord.Replace(WebUtility.HtmlEncode(Sheet), "<span>$1</span>") + "</pre></body></html>";
+                "<pre>" + chord.Replace(WebUtility.HtmlEncode(Sheet), "<span>$1</span>") + "</pre><p>Rate this sheet</p></body></html>";
         }
     }
 }

@@ -51,8 +51,8 @@ namespace ChordAnalizer
         private static void traverse(HtmlNode cur)
         {
             if (cur == null) return;
-            // Needs a parent; the pre node passed in always has one, and each node reached below
-            // it does too.
+            // Needs a parent; the pre node's first child passed in always has one, and each node
+            // reached from it does too.
             if (cur.ParentNode.OriginalName == "span")
             {
                 okAdd = true;
@@ -100,9 +100,8 @@ namespace ChordAnalizer
                 post = keywords.Replace(" ", "_");
                 try
                 {
-                    // The raw keyword with spaces goes into the query string, not the underscore
-                    // form.
-                    string url = "http://www.ultimate-guitar.com/search.php?title=" + keywords + "&page=" + pg + "&tab_type_group=text&app_name=ugt&order=myweight";
+                    // The keyword goes into the query string escaped, not in the underscore form.
+                    string url = "http://www.ultimate-guitar.com/search.php?title=" + Uri.EscapeDataString(keywords) + "&page=" + pg + "&tab_type_group=text&app_name=ugt&order=myweight";
                     htmldoc = htmlweb.Load(url);
                     HtmlNodeCollection DocNodes = htmldoc.DocumentNode.SelectNodes("//a[@class='song']");
                     // A page without song links means no further results, so the page loop stops
@@ -115,8 +114,8 @@ namespace ChordAnalizer
                             if (node.Attributes["href"].Value.Contains("crd"))
                             {
                                 string[] array = node.Attributes["href"].Value.Split('/');
-                                //test ArtistName match Keywords
-                                if (array[4].Contains(post))
+                                //test ArtistName match Keywords, in any case
+                                if (array[4].ToLowerInvariant().Contains(post.ToLowerInvariant()))
                                 {
                                     // Removes the last 8 characters of the file name to leave the
                                     // title, e.g. "song_crd.htm" becomes "song".
@@ -159,7 +158,7 @@ namespace ChordAnalizer
                 post = keywords.Replace(" ", "_");
                 try
                 {
-                    string url = "http://www.ultimate-guitar.com/search.php?title=" + keywords + "&page=" + pg + "&tab_type_group=text&app_name=ugt&order=myweight";
+                    string url = "http://www.ultimate-guitar.com/search.php?title=" + Uri.EscapeDataString(keywords) + "&page=" + pg + "&tab_type_group=text&app_name=ugt&order=myweight";
                     htmldoc = htmlweb.Load(url);
                     HtmlNodeCollection DocNodes = htmldoc.DocumentNode.SelectNodes("//a[@class='song']");
                     if (DocNodes != null)
@@ -170,8 +169,8 @@ namespace ChordAnalizer
                             if (node.Attributes["href"].Value.Contains("crd"))
                             {
                                 string[] array = node.Attributes["href"].Value.Split('/');
-                                //test Title match Keywords
-                                if (array[5].Contains(post))
+                                //test Title match Keywords, in any case
+                                if (array[5].ToLowerInvariant().Contains(post.ToLowerInvariant()))
                                 {
                                     array[5] = array[5].Substring(0, array[5].Length - 8);
                                     posted = array[4];
@@ -204,21 +203,22 @@ namespace ChordAnalizer
 
             int anu = 0;
 
-            // SelectNodes returns null when the page has no pre element, and the loop below then
-            // throws.
+            // SelectNodes returns null when the page has no pre element, which leaves the result
+            // list empty.
             HtmlNodeCollection DocNodes = htmldoc.DocumentNode.SelectNodes("//pre");
             // Both the flag and the list are reset before each page, since the walk only ever
             // appends.
             okAdd = false;
             listStringHasil = new List<Tuple<String, bool>>();
+            if (DocNodes == null) return;
             foreach (var doc in DocNodes)
             {
                 anu++;
-                // Only the second pre block is walked; a page with fewer than two leaves the
-                // result list empty.
+                // Only the second pre block's content is walked; a page with fewer than two leaves
+                // the result list empty.
                 if (anu == 2)
                 {                    
-                    traverse(doc);
+                    traverse(doc.FirstChild);
                 }
             }
         }
@@ -324,13 +324,18 @@ namespace ChordAnalizer
 
         /// <summary>
         /// Raises a chord by one semitone and keeps the suffix, e.g. "Am7" becomes "A#m7" and "C#"
-        /// becomes "D". E and B become F and C. Flats are not handled: "Bb" becomes "Cb". An empty
-        /// string throws, and a name not starting with A-G returns null.
+        /// becomes "D". E and B become F and C, and a flat loses its flat: "Bb" becomes "B". An
+        /// empty or null name, or one not starting with A-G, returns null.
         /// </summary>
         public String transpose(String key)
         {
             String anu=null;
-            if (key[0].Equals('C'))
+            if (String.IsNullOrEmpty(key)) return null;
+            if (key.Length > 1 && key[1].Equals('b') && key[0] >= 'A' && key[0] <= 'G')
+            {
+                anu = key.Substring(0, 1) + key.Substring(2, key.Length - 2);
+            }
+            else if (key[0].Equals('C'))
             {
                 if (key.Length > 1 && key[1].Equals('#'))
                 {
