@@ -25,6 +25,15 @@ public class FormTests
             Find<TextBox>(form, "txtBoxTmp").Text = "3";
             Find<Button>(form, "btnTranspose").PerformClick();
             Assert.Equal("Cm7", Find<Label>(form, "lblResult").Text);
+
+            Find<TextBox>(form, "txtBoxTmp").Text = "";
+            Find<Button>(form, "btnTranspose").PerformClick();
+            Assert.Equal("Cm7", Find<Label>(form, "lblResult").Text);
+
+            Find<TextBox>(form, "txtBoxChordTranspose").Text = "am";
+            Find<TextBox>(form, "txtBoxTmp").Text = "2";
+            Find<Button>(form, "btnTranspose").PerformClick();
+            Assert.Equal("", Find<Label>(form, "lblResult").Text);
         }
     }
 
@@ -51,8 +60,9 @@ public class FormTests
         using (var form = new Form1())
         {
             form.Show();
-            Find<RichTextBox>(form, "rtbLyric").Text = "Fold the morning into paper";
+            Find<RichTextBox>(form, "rtbLyric").Text = string.Join("\n", Enumerable.Repeat("Fold the morning into paper", 70));
             bool inked = false;
+            int pages = 0;
             Exception failure = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
@@ -66,7 +76,8 @@ public class FormTests
                     var controller = new PreviewPrintController();
                     preview.Document.PrintController = controller;
                     preview.Document.Print();
-                    var page = (Bitmap)controller.GetPreviewPageInfo()[0].Image;
+                    pages = controller.GetPreviewPageInfo().Length;
+                    var page = (Bitmap)controller.GetPreviewPageInfo()[pages - 1].Image;
                     for (int x = 0; x < page.Width && !inked; x++)
                         for (int y = 0; y < page.Height && !inked; y++)
                             inked = page.GetPixel(x, y).GetBrightness() < 0.5;
@@ -81,6 +92,7 @@ public class FormTests
             Find<Button>(form, "btnPrint").PerformClick();
             Assert.Null(failure);
             Assert.True(inked);
+            Assert.Equal(2, pages);
         }
     }
 }

@@ -67,6 +67,10 @@ public class SiteTests : IClassFixture<Site>
             Assert.Contains("Fold the morning into paper", Find<RichTextBox>(form, "rtbLyric").Text);
             Assert.Contains("Every boat & every sailor", Find<RichTextBox>(form, "rtbLyric").Text);
             Assert.Equal("G\nD/F#\nEmin\nC\nAmin\nD7\nG\nG/B\nC\n", Find<RichTextBox>(form, "richTextBox1").Text);
+
+            list.Items.Add("Unable to connect to the remote server");
+            list.SelectedIndex = 1;
+            Assert.Equal("", Find<RichTextBox>(form, "rtbLyric").Text);
         }
     }
 

@@ -76,9 +76,11 @@ namespace WindowsFormsApplication1
             ChordAnalizerComponent CA = new ChordAnalizerComponent();
 
             String[] separatingStrings = { "~" };
-            // Items are split on "~" and the third field is passed on, so an item with fewer than
-            // two "~" throws here.
+            // Items are split on "~" and the third field is passed on; an item with fewer than
+            // two "~", such as a search's failure message, has no song to show.
             String[] parsedString = selected.Split(separatingStrings, System.StringSplitOptions.None);
+            if (parsedString.Length < 3)
+                return;
             CA.getLyricAndChord(parsedString[2]);
 
             // getLyricAndChord fills the static listStringHasil, so the list is read only after
@@ -118,20 +120,35 @@ namespace WindowsFormsApplication1
                     printDocument1.Print();
                 }
             }
+            printDocument1.Dispose();
+            printDialog1.Dispose();
+            printPreviewDialog1.Dispose();
         }
+
+        /// <summary>
+        /// Where the next page starts in rtbLyric's text; back to 0 once the last page is drawn.
+        /// </summary>
+        private int printPosition = 0;
 
         private void doc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             int xPosition = 10;
             int yPosition = 0;
 
-            for (int count = 0; count < rtbLyric.Text.Length; )
+            for (int count = printPosition; count < rtbLyric.Text.Length; )
             {
                 if (rtbLyric.Text[count] == '\n')
                 {
                     count++;
                     yPosition += 20;
                     xPosition = 10;
+                    // A line that would pass the page's bottom starts the next page.
+                    if (yPosition + 20 > e.PageBounds.Height)
+                    {
+                        printPosition = count;
+                        e.HasMorePages = true;
+                        return;
+                    }
                 }
                 else if (rtbLyric.Text[count] == '\r')
                 {
@@ -144,13 +161,15 @@ namespace WindowsFormsApplication1
                     // Each character is selected to read its own font and colour, so printing
                     // keeps rtbLyric's formatting; this also moves the box's selection.
                     rtbLyric.Select(count, 1);
-                    e.Graphics.DrawString(rtbLyric.SelectedText, rtbLyric.SelectionFont,
-                    new SolidBrush(rtbLyric.SelectionColor), new PointF(xPosition, yPosition));
+                    using (SolidBrush brush = new SolidBrush(rtbLyric.SelectionColor))
+                        e.Graphics.DrawString(rtbLyric.SelectedText, rtbLyric.SelectionFont,
+                        brush, new PointF(xPosition, yPosition));
                     // Characters advance a fixed 8 px whatever the font width.
                     xPosition += 8;
                     count++;
                 }
             }
+            printPosition = 0;
         }
 
         /// <summary>
@@ -175,9 +194,11 @@ namespace WindowsFormsApplication1
 
             String requestedChordName = txtBoxChordTranspose.Text;
 
-            // int.Parse throws on non-numeric input. Zero or a negative value runs no steps and
-            // shows the chord unchanged; for 3, transpose runs three times.
-            int halfStep = int.Parse(txtBoxTmp.Text);
+            // Non-numeric input leaves the result as it was. Zero or a negative value runs no
+            // steps and shows the chord unchanged; for 3, transpose runs three times.
+            int halfStep;
+            if (!int.TryParse(txtBoxTmp.Text, out halfStep))
+                return;
             for (int i = 0; i < halfStep; i++)
             {
                 requestedChordName = CA.transpose(requestedChordName);
