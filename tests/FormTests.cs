@@ -76,8 +76,9 @@ public class FormTests
                     var controller = new PreviewPrintController();
                     preview.Document.PrintController = controller;
                     preview.Document.Print();
-                    pages = controller.GetPreviewPageInfo().Length;
-                    var page = (Bitmap)controller.GetPreviewPageInfo()[pages - 1].Image;
+                    var pageInfo = controller.GetPreviewPageInfo();
+                    pages = pageInfo.Length;
+                    var page = (Bitmap)pageInfo[pages - 1].Image;
                     for (int x = 0; x < page.Width && !inked; x++)
                         for (int y = 0; y < page.Height && !inked; y++)
                             inked = page.GetPixel(x, y).GetBrightness() < 0.5;

@@ -96,8 +96,8 @@ namespace ChordAnalizer
             {
                 string post = null;
                 // Site links join words with underscores, so the keyword is changed to match, e.g.
-                // "green day" becomes "green_day".
-                post = keywords.Replace(" ", "_");
+                // "Green Day" becomes "green_day".
+                post = keywords.Replace(" ", "_").ToLowerInvariant();
                 try
                 {
                     // The keyword goes into the query string escaped, not in the underscore form.
@@ -115,7 +115,7 @@ namespace ChordAnalizer
                             {
                                 string[] array = node.Attributes["href"].Value.Split('/');
                                 //test ArtistName match Keywords, in any case
-                                if (array[4].ToLowerInvariant().Contains(post.ToLowerInvariant()))
+                                if (array[4].ToLowerInvariant().Contains(post))
                                 {
                                     // Removes the last 8 characters of the file name to leave the
                                     // title, e.g. "song_crd.htm" becomes "song".
@@ -155,7 +155,7 @@ namespace ChordAnalizer
             for (int pg = 1; pg < 6; ++pg)
             {
                 string post = null;
-                post = keywords.Replace(" ", "_");
+                post = keywords.Replace(" ", "_").ToLowerInvariant();
                 try
                 {
                     string url = "http://www.ultimate-guitar.com/search.php?title=" + Uri.EscapeDataString(keywords) + "&page=" + pg + "&tab_type_group=text&app_name=ugt&order=myweight";
@@ -170,7 +170,7 @@ namespace ChordAnalizer
                             {
                                 string[] array = node.Attributes["href"].Value.Split('/');
                                 //test Title match Keywords, in any case
-                                if (array[5].ToLowerInvariant().Contains(post.ToLowerInvariant()))
+                                if (array[5].ToLowerInvariant().Contains(post))
                                 {
                                     array[5] = array[5].Substring(0, array[5].Length - 8);
                                     posted = array[4];
