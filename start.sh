@@ -11,4 +11,4 @@ mono stubs/ChordSite/bin/Debug/net48/ChordSite.exe $port &
 trap "kill $!" EXIT
 export http_proxy=http://127.0.0.1:$port/
 [ -n "$DISPLAY" ] || xvfb="xvfb-run -a"
-$xvfb mono 001_WindowsFormsApplication1/bin/Debug/net48/WindowsFormsApplication1.exe
+$xvfb mono WindowsFormsApplication1/bin/Debug/net48/WindowsFormsApplication1.exe
