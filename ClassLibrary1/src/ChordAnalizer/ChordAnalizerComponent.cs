@@ -193,15 +193,15 @@ namespace ChordAnalizer
             return removeDuplicate(finalURLS);
         }
 
-        /// <param name="keywords">string dari url</param>
-        public void getLyricAndChord(String keywords) 
+        /// <param name="url">string dari url</param>
+        public void getLyricAndChord(String url) 
         {
             // Uses local parser objects, leaving the instance fields unchanged.
             HtmlWeb htmlweb = new HtmlWeb();
             HtmlDocument htmldoc = new HtmlDocument();
-            htmldoc = htmlweb.Load(keywords);
+            htmldoc = htmlweb.Load(url);
 
-            int anu = 0;
+            int preCount = 0;
 
             // SelectNodes returns null when the page has no pre element, which leaves the result
             // list empty.
@@ -213,10 +213,10 @@ namespace ChordAnalizer
             if (DocNodes == null) return;
             foreach (var doc in DocNodes)
             {
-                anu++;
+                preCount++;
                 // Only the second pre block's content is walked; a page with fewer than two leaves
                 // the result list empty.
-                if (anu == 2)
+                if (preCount == 2)
                 {                    
                     traverse(doc.FirstChild);
                 }
@@ -329,61 +329,61 @@ namespace ChordAnalizer
         /// </summary>
         public String transpose(String key)
         {
-            String anu=null;
+            String transposed=null;
             if (String.IsNullOrEmpty(key)) return null;
             if (key.Length > 1 && key[1].Equals('b') && key[0] >= 'A' && key[0] <= 'G')
             {
-                anu = key.Substring(0, 1) + key.Substring(2, key.Length - 2);
+                transposed = key.Substring(0, 1) + key.Substring(2, key.Length - 2);
             }
             else if (key[0].Equals('C'))
             {
                 if (key.Length > 1 && key[1].Equals('#'))
                 {
-                    anu = "D"+key.Substring(2,key.Length-2);
+                    transposed = "D"+key.Substring(2,key.Length-2);
                 }
-                else anu = "C#" + key.Substring(1, key.Length - 1);
+                else transposed = "C#" + key.Substring(1, key.Length - 1);
             }
             else if (key[0].Equals('D'))
             {
                 if (key.Length > 1 && key[1].Equals('#'))
                 {
-                    anu = "E" + key.Substring(2, key.Length - 2);
+                    transposed = "E" + key.Substring(2, key.Length - 2);
                 }
-                else anu = "D#" + key.Substring(1, key.Length - 1);
+                else transposed = "D#" + key.Substring(1, key.Length - 1);
             }
             else if (key[0].Equals('E'))
             {
-                anu = "F" + key.Substring(1, key.Length - 1);
+                transposed = "F" + key.Substring(1, key.Length - 1);
             }
             else if (key[0].Equals('F'))
             {
                 if (key.Length > 1 && key[1].Equals('#'))
                 {
-                    anu = "G" + key.Substring(2, key.Length - 2);
+                    transposed = "G" + key.Substring(2, key.Length - 2);
                 }
-                else anu = "F#" + key.Substring(1, key.Length - 1);
+                else transposed = "F#" + key.Substring(1, key.Length - 1);
             }
             else if (key[0].Equals('G'))
             {
                 if (key.Length > 1 && key[1].Equals('#'))
                 {
-                    anu = "A" + key.Substring(2, key.Length - 2);
+                    transposed = "A" + key.Substring(2, key.Length - 2);
                 }
-                else anu = "G#" + key.Substring(1, key.Length - 1);
+                else transposed = "G#" + key.Substring(1, key.Length - 1);
             }
             else if (key[0].Equals('A'))
             {
                 if (key.Length > 1 && key[1].Equals('#'))
                 {
-                    anu = "B" + key.Substring(2, key.Length - 2);
+                    transposed = "B" + key.Substring(2, key.Length - 2);
                 }
-                else anu = "A#" + key.Substring(1, key.Length - 1);
+                else transposed = "A#" + key.Substring(1, key.Length - 1);
             }
             else if (key[0].Equals('B'))
             {
-                anu = "C" + key.Substring(1, key.Length - 1); 
+                transposed = "C" + key.Substring(1, key.Length - 1); 
             }
-            return anu;
+            return transposed;
         }
     }
 }
