@@ -32,9 +32,7 @@ namespace WindowsFormsApplication1
 
             ChordAnalizerComponent CA = new ChordAnalizerComponent();
 
-            string textToBeSearched = txtInput.Text;
-            
-            List<String> urlSearchResultList = new List<string>();
+            List<String> urlSearchResultList;
 
             if (cmbCategory.Text == "Artist")
                 urlSearchResultList = CA.getURLbyArtist(txtInput.Text);
@@ -92,7 +90,7 @@ namespace WindowsFormsApplication1
                 // Every piece, lyric or chord, goes into rtbLyric HTML-decoded; chords are also
                 // listed undecoded in richTextBox1, one per line.
                 rtbLyric.AppendText(WebUtility.HtmlDecode(ChordAnalizerComponent.listStringHasil[i].Item1));
-                if (ChordAnalizerComponent.listStringHasil[i].Item2 == true)
+                if (ChordAnalizerComponent.listStringHasil[i].Item2)
                     richTextBox1.AppendText(ChordAnalizerComponent.listStringHasil[i].Item1 + "\n");
             }
         }
@@ -179,8 +177,7 @@ namespace WindowsFormsApplication1
         {
             ChordAnalizerComponent CA = new ChordAnalizerComponent();
 
-            String requestedChordName = txtChord.Text;
-            pictureBoxChord.ImageLocation = CA.getChordOnly(requestedChordName);
+            pictureBoxChord.ImageLocation = CA.getChordOnly(txtChord.Text);
             this.pictureBoxChord.Show();
         }
 

@@ -94,10 +94,9 @@ namespace ChordAnalizer
             //fetching 5 pages
             for (int pg = 1; pg < 6; ++pg)
             {
-                string post = null;
                 // Site links join words with underscores, so the keyword is changed to match, e.g.
                 // "Green Day" becomes "green_day".
-                post = keywords.Replace(" ", "_").ToLowerInvariant();
+                string post = keywords.Replace(" ", "_").ToLowerInvariant();
                 try
                 {
                     // The keyword goes into the query string escaped, not in the underscore form.
@@ -154,8 +153,7 @@ namespace ChordAnalizer
             //fetching 5 pages
             for (int pg = 1; pg < 6; ++pg)
             {
-                string post = null;
-                post = keywords.Replace(" ", "_").ToLowerInvariant();
+                string post = keywords.Replace(" ", "_").ToLowerInvariant();
                 try
                 {
                     string url = "http://www.ultimate-guitar.com/search.php?title=" + Uri.EscapeDataString(keywords) + "&page=" + pg + "&tab_type_group=text&app_name=ugt&order=myweight";
@@ -198,8 +196,7 @@ namespace ChordAnalizer
         {
             // Uses local parser objects, leaving the instance fields unchanged.
             HtmlWeb htmlweb = new HtmlWeb();
-            HtmlDocument htmldoc = new HtmlDocument();
-            htmldoc = htmlweb.Load(url);
+            HtmlDocument htmldoc = htmlweb.Load(url);
 
             int preCount = 0;
 
