@@ -89,14 +89,14 @@ namespace ChordAnalizer
         public List<string> getURLbyArtist(String keywords)
         {
             List<String> finalURLS = new List<String>();
-            String posted = null;
+            String entry = null;
 
             //fetching 5 pages
             for (int pg = 1; pg < 6; ++pg)
             {
                 // Site links join words with underscores, so the keyword is changed to match, e.g.
                 // "Green Day" becomes "green_day".
-                string post = keywords.Replace(" ", "_").ToLowerInvariant();
+                string linkKeyword = keywords.Replace(" ", "_").ToLowerInvariant();
                 try
                 {
                     // The keyword goes into the query string escaped, not in the underscore form.
@@ -114,16 +114,16 @@ namespace ChordAnalizer
                             {
                                 string[] array = node.Attributes["href"].Value.Split('/');
                                 //test ArtistName match Keywords, in any case
-                                if (array[4].ToLowerInvariant().Contains(post))
+                                if (array[4].ToLowerInvariant().Contains(linkKeyword))
                                 {
                                     // Removes the last 8 characters of the file name to leave the
                                     // title, e.g. "song_crd.htm" becomes "song".
                                     array[5] = array[5].Substring(0, array[5].Length - 8);
-                                    posted = array[4];
+                                    entry = array[4];
                                     // Builds "artist~title~link", the format callers split on '~'.
-                                    posted = posted + '~' + array[5];
-                                    posted = posted + '~' + node.Attributes["href"].Value;
-                                    finalURLS.Add(posted);
+                                    entry = entry + '~' + array[5];
+                                    entry = entry + '~' + node.Attributes["href"].Value;
+                                    finalURLS.Add(entry);
                                 }
                             }
                         }
@@ -148,12 +148,12 @@ namespace ChordAnalizer
         {
             //artist + ~ + title + ~ + url
             List<String> finalURLS = new List<String>();
-            String posted = null;
+            String entry = null;
 
             //fetching 5 pages
             for (int pg = 1; pg < 6; ++pg)
             {
-                string post = keywords.Replace(" ", "_").ToLowerInvariant();
+                string linkKeyword = keywords.Replace(" ", "_").ToLowerInvariant();
                 try
                 {
                     string url = "http://www.ultimate-guitar.com/search.php?title=" + Uri.EscapeDataString(keywords) + "&page=" + pg + "&tab_type_group=text&app_name=ugt&order=myweight";
@@ -168,13 +168,13 @@ namespace ChordAnalizer
                             {
                                 string[] array = node.Attributes["href"].Value.Split('/');
                                 //test Title match Keywords, in any case
-                                if (array[5].ToLowerInvariant().Contains(post))
+                                if (array[5].ToLowerInvariant().Contains(linkKeyword))
                                 {
                                     array[5] = array[5].Substring(0, array[5].Length - 8);
-                                    posted = array[4];
-                                    posted = posted + '~' + array[5];
-                                    posted = posted + '~' + node.Attributes["href"].Value;
-                                    finalURLS.Add(posted);
+                                    entry = array[4];
+                                    entry = entry + '~' + array[5];
+                                    entry = entry + '~' + node.Attributes["href"].Value;
+                                    finalURLS.Add(entry);
                                 }
                             }
                         }
